@@ -1,0 +1,4 @@
+// A stand-in for Unity's UI text.
+namespace UnityEngine.UI;
+
+public class Text : Component { public string text; }
